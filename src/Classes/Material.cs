@@ -1,3 +1,4 @@
+using MelreFen.Static;
 using Microsoft.Xna.Framework.Graphics;
 
 namespace MelreFen.Classes
@@ -32,6 +33,14 @@ namespace MelreFen.Classes
         public bool IsTransparent
         {
             get { return this.isTransparent; }
+        }
+
+        /// <summary>
+        /// The material's index in DefinitionLists.MaterialList, which is its id in saved maps.
+        /// </summary>
+        public int GetId()
+        {
+            return DefinitionLists.MaterialList.IndexOf(this);
         }
 
         /// <summary>

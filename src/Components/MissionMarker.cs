@@ -264,7 +264,7 @@ namespace MelreFen.Components
             // To2DXmlString.
             return this.missionType == MissionType.PVE
                        ? "PvEMissionPosition = new PVEMission(new Vector2(" + this.Location.To2DXmlString() + "), \"" + this.missionId + "\");"
-                       : "PvPArenaPosition = new PVPArena(" + this.Location.To2DXmlString() + "), \"" + this.missionId + "\");";
+                       : "PvPArenaPosition = new PVPArena(new Vector2(" + this.Location.To2DXmlString() + "), \"" + this.missionId + "\");";
         }
     }
 }

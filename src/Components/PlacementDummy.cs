@@ -68,7 +68,8 @@ namespace MelreFen.Components
 			}
 			set
 			{
-				this.buildingRotation = value;
+				// Kept to the four quarter turns 0 to 3, so each middle click steps round.
+				this.buildingRotation = value % 4;
 				// Block offsets depend on rotation, so the list must be rebuilt on every rotation
 				// change.
 				this.RecalculateCollisionBlockList();

@@ -1,0 +1,8 @@
+namespace MelreFen.Components
+{
+    public enum MissionType
+    {
+        PVE,
+        PVP
+    }
+}
