@@ -252,7 +252,8 @@ namespace MelreFen.Components
             Item item = worldObject as Item;
             if (item != null)
                 return WorldObjectBlockManager.GetBlockListForObject(item.Name, 0, item.Rotation).Select(p => new Vector3(p.X, p.Y, p.Z) + item.Location);
-            if (worldObject is Sun || worldObject is BlackHole)
+            // A Sun has the black hole's shape.
+            if (worldObject is BlackHole)
                 return WorldObjectBlockManager.GetBlockListForSun(worldObject.Location);
             if (worldObject is CameraMarker)
                 return WorldObjectBlockManager.GetBlockListForCameraLocation(worldObject.Location);
