@@ -102,7 +102,7 @@ namespace MelreFen.Tests
         public void WithDialog<T>(string menuItem, Action<T> fill, DialogResult result) where T : Form
         {
             IAsyncResult running = Form.BeginInvoke((Action)(() => Get<ToolStripItem>(menuItem).PerformClick()));
-            T dialog = WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault());
+            T dialog = WaitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(p => p != Form));
             OnUi(() =>
             {
                 fill(dialog);

@@ -275,6 +275,14 @@ namespace MelreFen.Tests
             Assert.True(Guid.TryParse(shown, out guid));
         }
 
+        [Fact]
+        public void AboutNamesTheProgram()
+        {
+            string title = null;
+            editor.WithDialog<Form>("aboutToolStripMenuItem", p => title = p.Text, DialogResult.OK);
+            Assert.Equal("Info", title);
+        }
+
         /// <summary>
         /// An editor service that picks the last entry of the drop-down it is shown.
         /// </summary>
