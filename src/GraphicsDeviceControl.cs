@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
+using Keys = System.Windows.Forms.Keys;
 
 namespace MelreFen
 {
@@ -69,6 +70,12 @@ namespace MelreFen
             // The camera keys work while the view has the focus, so a click gives it the focus.
             Focus();
             base.OnMouseDown(e);
+        }
+
+        protected override bool IsInputKey(Keys keyData)
+        {
+            // The arrow keys turn the camera instead of moving the focus to another control.
+            return keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData);
         }
 
         protected override void OnPaintBackground(PaintEventArgs pevent)

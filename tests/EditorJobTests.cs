@@ -9,6 +9,7 @@ using MelreFen.Dialogs;
 using MelreFen.Static;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
+using ButtonState = Microsoft.Xna.Framework.Input.ButtonState;
 using Xunit;
 
 namespace MelreFen.Tests
@@ -247,23 +248,48 @@ namespace MelreFen.Tests
             Assert.DoesNotContain("Storage", Xml);
         }
 
+        private void Hold(Microsoft.Xna.Framework.Input.Keys key)
+        {
+            editor.OnUi(() =>
+            {
+                CameraProcessor.UpdateCameraPosition(editor.View, new MouseState(), new KeyboardState(key), 500);
+                CameraProcessor.UpdateViewMatrix();
+            });
+        }
+
         [Fact]
-        public void KeysTurnTheCameraAndTheButtonsResetIt()
+        public void KeysAndDragsMoveTheCameraAndTheButtonsResetIt()
         {
             BuildBlocks("Aluminium");
             editor.OnUi(() => editor.View.Focus());
-            editor.OnUi(() => CameraProcessor.UpdateCameraPosition(editor.View, new MouseState(), new KeyboardState(Microsoft.Xna.Framework.Input.Keys.Left), 1000));
-            editor.OnUi(() => CameraProcessor.UpdateViewMatrix());
+            Hold(Microsoft.Xna.Framework.Input.Keys.Left);
             editor.Click(MouseButtons.Right, editor.Centre.X, editor.Centre.Y);
             Assert.DoesNotContain("0, 0, -1", Xml);
-            Assert.Contains("<Block", Xml);
 
+            // Both modes start out looking at the map's centre.
             editor.Press("buttonFreeCameraMode");
             Assert.Equal(CameraMode.Sandbox, EditorState.CameraMode);
+            editor.Click(MouseButtons.Right, editor.Centre.X, editor.Centre.Y);
+            Assert.Contains("<Block Coordinates=\"0, 0, -1\"", Xml);
+            Hold(Microsoft.Xna.Framework.Input.Keys.D);
+            editor.Click(MouseButtons.Right, editor.Centre.X, editor.Centre.Y);
+            Assert.Equal(3, Xml.Split('\n').Count(p => p.Contains("<Block")));
+            Assert.DoesNotContain("0, 0, 0", Xml);
+
             editor.Press("buttonShipDesignerCameraMode");
             Assert.Equal(CameraMode.ShipDesigner, EditorState.CameraMode);
             editor.Click(MouseButtons.Right, editor.Centre.X, editor.Centre.Y);
-            Assert.Contains("0, 0, -1", Xml);
+            Assert.Contains("<Block Coordinates=\"0, 0, 0\"", Xml);
+
+            Vector2 turned = editor.OnUi(() =>
+            {
+                MouseState dragFrom = new MouseState(100, 100, 0, ButtonState.Released, ButtonState.Released, ButtonState.Pressed, ButtonState.Released, ButtonState.Released);
+                MouseState dragTo = new MouseState(200, 100, 0, ButtonState.Released, ButtonState.Released, ButtonState.Pressed, ButtonState.Released, ButtonState.Released);
+                CameraProcessor.UpdateCameraPosition(editor.View, dragFrom, new KeyboardState(), 16);
+                CameraProcessor.UpdateCameraPosition(editor.View, dragTo, new KeyboardState(), 16);
+                return CameraProcessor.CameraRotation;
+            });
+            Assert.NotEqual(0, turned.X);
         }
 
         [Fact]

@@ -15,6 +15,12 @@ namespace MelreFen.Static
         private const float TurnSpeed = 0.0015f;
         private const float DragSpeed = 0.005f;
 
+        /// <summary>
+        /// The direction from the start position to the map's centre: with rotation zero the
+        /// camera looks this way in both modes.
+        /// </summary>
+        private static readonly Vector3 StartDirection = Vector3.Normalize(new Vector3(0.0f, -5.0f, -10.0f));
+
         private static MouseState previousMouseState;
 
         public static float ViewDistance
@@ -68,17 +74,18 @@ namespace MelreFen.Static
                 // W and S shorten and lengthen, but never below one unit.
                 float distance = MathHelper.Max((CameraPosition - CameraTarget).Length() - forward, 1);
                 CameraTarget = Vector3.Zero;
-                CameraPosition = CameraTarget + Vector3.Transform(Vector3.Normalize(new Vector3(0.0f, 5.0f, 10.0f)) * distance, rotation);
+                CameraPosition = CameraTarget - Vector3.Transform(StartDirection, rotation) * distance;
             }
             else
             {
-                CameraPosition += Vector3.Transform(Vector3.Forward * forward + Vector3.Right * sideways, rotation);
-                CameraTarget = CameraPosition + Vector3.Transform(Vector3.Forward, rotation);
+                CameraPosition += Vector3.Transform(StartDirection * forward + Vector3.Right * sideways, rotation);
+                CameraTarget = CameraPosition + Vector3.Transform(StartDirection, rotation);
             }
         }
 
         /// <summary>
-        /// Back to the start: position (0, 5, 10), rotation zero, looking at the map's centre.
+        /// Back to the start MainForm sets: position (0, 5, 10), rotation zero, looking at the
+        /// map's centre.
         /// </summary>
         public static void ResetCameraSettings(GraphicsDeviceControl graphicsDeviceControl)
         {

@@ -59,9 +59,6 @@ namespace Microsoft.Xna.Framework.Input
         public static KeyboardState GetState()
         {
             InputMessageFilter.EnsureInstalled();
-            // Key-up messages are not seen while another application has the focus, so nothing
-            // counts as held then (otherwise a key released elsewhere would stay down).
-            if (Form.ActiveForm == null) InputMessageFilter.ReleaseAllKeys();
             return new KeyboardState(InputMessageFilter.GetKeysDown());
         }
     }
@@ -147,11 +144,6 @@ namespace Microsoft.Xna.Framework.Input
         public static Keys[] GetKeysDown()
         {
             lock (sync) return keysDown.ToArray();
-        }
-
-        public static void ReleaseAllKeys()
-        {
-            lock (sync) keysDown.Clear();
         }
 
         public static int ScrollWheelValue
