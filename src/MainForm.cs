@@ -145,6 +145,10 @@ namespace MelreFen
         public MainForm()
         {
             InitializeComponent();
+            // Mono scales the property grid's inner view twice, which pushes the drop-down buttons
+            // out of sight; resizing the grid lays the view out again.
+            objectPropertyGrid.Width += 1;
+            objectPropertyGrid.Width -= 1;
             EditorState.EditorMode = EditorMode.Selection;
         }
         #endregion
