@@ -63,18 +63,6 @@ namespace Microsoft.Xna.Framework.Graphics
         public void SetValue(float value) { this.value = value; }
         public void SetValue(int value) { this.value = value; }
         public void SetValue(bool value) { this.value = value; }
-
-        public Matrix GetValueMatrix() { return Get<Matrix>(); }
-        public Vector3 GetValueVector3() { return Get<Vector3>(); }
-        public Texture2D GetValueTexture2D() { return value as Texture2D; }
-        public float GetValueSingle() { return Get<float>(); }
-        public int GetValueInt32() { return Get<int>(); }
-
-        private T Get<T>() where T : struct
-        {
-            if (value is T) return (T)value;
-            throw new InvalidCastException("Effect parameter '" + Name + "' does not hold a " + typeof(T).Name + ".");
-        }
     }
 
     public sealed class EffectTechnique

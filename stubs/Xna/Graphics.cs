@@ -79,7 +79,7 @@ namespace Microsoft.Xna.Framework.Graphics
                 (source.Z - MinDepth) / (MaxDepth - MinDepth));
             Vector3 result = Vector3.Transform(ndc, inverse);
             float w = ndc.X * inverse.M14 + ndc.Y * inverse.M24 + ndc.Z * inverse.M34 + inverse.M44;
-            if (w != 0f) result = result / w;
+            if (w != 0f) result = result * (1f / w);
             return result;
         }
     }

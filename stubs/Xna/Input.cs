@@ -1,5 +1,5 @@
 // Stand-in for the XNA Framework 4.0 (Windows only): keyboard and mouse state, read from
-// Windows Forms (key and wheel messages are watched by a message filter).
+// Windows Forms (key messages are watched by a message filter).
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -26,30 +26,12 @@ namespace Microsoft.Xna.Framework.Input
 
         public KeyboardState(params Keys[] keys)
         {
-            List<Keys> distinct = new List<Keys>();
-            if (keys != null)
-            {
-                foreach (Keys key in keys)
-                {
-                    if (!distinct.Contains(key)) distinct.Add(key);
-                }
-            }
-            pressedKeys = distinct.ToArray();
+            pressedKeys = keys;
         }
 
         public bool IsKeyDown(Keys key)
         {
             return pressedKeys != null && Array.IndexOf(pressedKeys, key) >= 0;
-        }
-
-        public bool IsKeyUp(Keys key)
-        {
-            return !IsKeyDown(key);
-        }
-
-        public Keys[] GetPressedKeys()
-        {
-            return pressedKeys == null ? new Keys[0] : (Keys[])pressedKeys.Clone();
         }
     }
 
@@ -71,22 +53,16 @@ namespace Microsoft.Xna.Framework.Input
         {
             X = x;
             Y = y;
-            ScrollWheelValue = scrollWheel;
             LeftButton = leftButton;
             MiddleButton = middleButton;
             RightButton = rightButton;
-            XButton1 = xButton1;
-            XButton2 = xButton2;
         }
 
         public int X { get; private set; }
         public int Y { get; private set; }
-        public int ScrollWheelValue { get; private set; }
         public ButtonState LeftButton { get; private set; }
         public ButtonState MiddleButton { get; private set; }
         public ButtonState RightButton { get; private set; }
-        public ButtonState XButton1 { get; private set; }
-        public ButtonState XButton2 { get; private set; }
     }
 
     public static class Mouse
@@ -96,7 +72,6 @@ namespace Microsoft.Xna.Framework.Input
 
         public static MouseState GetState()
         {
-            InputMessageFilter.EnsureInstalled();
             System.Drawing.Point position = Control.MousePosition;
             if (WindowHandle != IntPtr.Zero)
             {
@@ -104,10 +79,9 @@ namespace Microsoft.Xna.Framework.Input
                 if (control != null) position = control.PointToClient(position);
             }
             MouseButtons buttons = Control.MouseButtons;
-            return new MouseState(position.X, position.Y, InputMessageFilter.ScrollWheelValue,
+            return new MouseState(position.X, position.Y, 0,
                 GetButton(buttons, MouseButtons.Left), GetButton(buttons, MouseButtons.Middle),
-                GetButton(buttons, MouseButtons.Right), GetButton(buttons, MouseButtons.XButton1),
-                GetButton(buttons, MouseButtons.XButton2));
+                GetButton(buttons, MouseButtons.Right), ButtonState.Released, ButtonState.Released);
         }
 
         private static ButtonState GetButton(MouseButtons buttons, MouseButtons button)
@@ -117,18 +91,16 @@ namespace Microsoft.Xna.Framework.Input
     }
 
     /// <summary>
-    /// Watches the application's key and mouse-wheel messages; installed on first use of Keyboard
-    /// or Mouse. It never consumes a message.
+    /// Watches the application's key messages; installed on first use of Keyboard. It never
+    /// consumes a message.
     /// </summary>
     internal sealed class InputMessageFilter : IMessageFilter
     {
         private const int WM_KEYDOWN = 0x100, WM_KEYUP = 0x101, WM_SYSKEYDOWN = 0x104, WM_SYSKEYUP = 0x105;
-        private const int WM_MOUSEWHEEL = 0x20A;
         private const int VK_SHIFT = 16, VK_CONTROL = 17, VK_MENU = 18;
 
         private static readonly object sync = new object();
         private static readonly List<Keys> keysDown = new List<Keys>();
-        private static int scrollWheelValue;
         private static bool installed;
 
         public static void EnsureInstalled()
@@ -146,11 +118,6 @@ namespace Microsoft.Xna.Framework.Input
             lock (sync) return keysDown.ToArray();
         }
 
-        public static int ScrollWheelValue
-        {
-            get { lock (sync) return scrollWheelValue; }
-        }
-
         public bool PreFilterMessage(ref Message m)
         {
             switch (m.Msg)
@@ -162,10 +129,6 @@ namespace Microsoft.Xna.Framework.Input
                 case WM_KEYUP:
                 case WM_SYSKEYUP:
                     SetKey(ToKey(m.WParam), false);
-                    break;
-                case WM_MOUSEWHEEL:
-                    // The high word of wParam is the signed wheel delta (120 per notch).
-                    lock (sync) scrollWheelValue += (short)((m.WParam.ToInt64() >> 16) & 0xFFFF);
                     break;
             }
             return false;

@@ -29,29 +29,19 @@ namespace Microsoft.Xna.Framework
 
         public static Matrix CreateTranslation(Vector3 position)
         {
-            return CreateTranslation(position.X, position.Y, position.Z);
-        }
-
-        public static Matrix CreateTranslation(float x, float y, float z)
-        {
             Matrix m = Identity;
-            m.M41 = x;
-            m.M42 = y;
-            m.M43 = z;
+            m.M41 = position.X;
+            m.M42 = position.Y;
+            m.M43 = position.Z;
             return m;
         }
 
         public static Matrix CreateScale(float scale)
         {
-            return CreateScale(new Vector3(scale));
-        }
-
-        public static Matrix CreateScale(Vector3 scales)
-        {
             Matrix m = Identity;
-            m.M11 = scales.X;
-            m.M22 = scales.Y;
-            m.M33 = scales.Z;
+            m.M11 = scale;
+            m.M22 = scale;
+            m.M33 = scale;
             return m;
         }
 
@@ -70,15 +60,6 @@ namespace Microsoft.Xna.Framework
             Matrix m = Identity;
             m.M11 = c; m.M13 = -s;
             m.M31 = s; m.M33 = c;
-            return m;
-        }
-
-        public static Matrix CreateRotationZ(float radians)
-        {
-            float c = (float)Math.Cos(radians), s = (float)Math.Sin(radians);
-            Matrix m = Identity;
-            m.M11 = c; m.M12 = s;
-            m.M21 = -s; m.M22 = c;
             return m;
         }
 

@@ -8,19 +8,12 @@ namespace Microsoft.Xna.Framework
 {
     public static class MathHelper
     {
-        public const float Pi = (float)Math.PI;
         public const float PiOver2 = (float)(Math.PI / 2.0);
         public const float PiOver4 = (float)(Math.PI / 4.0);
-        public const float TwoPi = (float)(Math.PI * 2.0);
 
         public static float ToRadians(float degrees)
         {
             return (float)(degrees * (Math.PI / 180.0));
-        }
-
-        public static float ToDegrees(float radians)
-        {
-            return (float)(radians * (180.0 / Math.PI));
         }
 
         public static float Clamp(float value, float min, float max)
@@ -28,11 +21,6 @@ namespace Microsoft.Xna.Framework
             if (value > max) value = max;
             if (value < min) value = min;
             return value;
-        }
-
-        public static float Min(float value1, float value2)
-        {
-            return Math.Min(value1, value2);
         }
 
         public static float Max(float value1, float value2)
@@ -53,15 +41,11 @@ namespace Microsoft.Xna.Framework
         }
 
         public static Vector2 Zero { get { return new Vector2(0, 0); } }
-        public static Vector2 One { get { return new Vector2(1, 1); } }
 
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.X + b.X, a.Y + b.Y); }
         public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.X - b.X, a.Y - b.Y); }
         public static Vector2 operator -(Vector2 v) { return new Vector2(-v.X, -v.Y); }
-        public static Vector2 operator *(Vector2 a, Vector2 b) { return new Vector2(a.X * b.X, a.Y * b.Y); }
         public static Vector2 operator *(Vector2 v, float s) { return new Vector2(v.X * s, v.Y * s); }
-        public static Vector2 operator *(float s, Vector2 v) { return new Vector2(v.X * s, v.Y * s); }
-        public static Vector2 operator /(Vector2 v, float s) { return new Vector2(v.X / s, v.Y / s); }
         public static bool operator ==(Vector2 a, Vector2 b) { return a.X == b.X && a.Y == b.Y; }
         public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
 
@@ -90,18 +74,8 @@ namespace Microsoft.Xna.Framework
             Z = z;
         }
 
-        public Vector3(float value)
-        {
-            X = value;
-            Y = value;
-            Z = value;
-        }
-
         public static Vector3 Zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 One { get { return new Vector3(1, 1, 1); } }
-        public static Vector3 UnitX { get { return new Vector3(1, 0, 0); } }
-        public static Vector3 UnitY { get { return new Vector3(0, 1, 0); } }
-        public static Vector3 UnitZ { get { return new Vector3(0, 0, 1); } }
         public static Vector3 Up { get { return new Vector3(0, 1, 0); } }
         public static Vector3 Down { get { return new Vector3(0, -1, 0); } }
         public static Vector3 Left { get { return new Vector3(-1, 0, 0); } }
@@ -154,22 +128,11 @@ namespace Microsoft.Xna.Framework
                 position.X * m.M13 + position.Y * m.M23 + position.Z * m.M33 + m.M43);
         }
 
-        /// <summary>Like Transform but ignores the translation row.</summary>
-        public static Vector3 TransformNormal(Vector3 normal, Matrix m)
-        {
-            return new Vector3(
-                normal.X * m.M11 + normal.Y * m.M21 + normal.Z * m.M31,
-                normal.X * m.M12 + normal.Y * m.M22 + normal.Z * m.M32,
-                normal.X * m.M13 + normal.Y * m.M23 + normal.Z * m.M33);
-        }
 
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.X + b.X, a.Y + b.Y, a.Z + b.Z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.X - b.X, a.Y - b.Y, a.Z - b.Z); }
         public static Vector3 operator -(Vector3 v) { return new Vector3(-v.X, -v.Y, -v.Z); }
-        public static Vector3 operator *(Vector3 a, Vector3 b) { return new Vector3(a.X * b.X, a.Y * b.Y, a.Z * b.Z); }
         public static Vector3 operator *(Vector3 v, float s) { return new Vector3(v.X * s, v.Y * s, v.Z * s); }
-        public static Vector3 operator *(float s, Vector3 v) { return new Vector3(v.X * s, v.Y * s, v.Z * s); }
-        public static Vector3 operator /(Vector3 v, float s) { return new Vector3(v.X / s, v.Y / s, v.Z / s); }
         public static bool operator ==(Vector3 a, Vector3 b) { return a.X == b.X && a.Y == b.Y && a.Z == b.Z; }
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
 
