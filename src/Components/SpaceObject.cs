@@ -29,9 +29,10 @@ namespace MelreFen.Components
         private List<IGameWorldObject> objectList = new List<IGameWorldObject>();
 
         /// <summary>
-        /// One mesh per material, rebuilt in Update after a block was added, removed or changed.
+        /// One mesh per material, as the vertex and index arrays drawn each frame; rebuilt in
+        /// Update after a block was added, removed or changed.
         /// </summary>
-        private Dictionary<Material, VertexIndex> blockMeshes = new Dictionary<Material, VertexIndex>();
+        private Dictionary<Material, KeyValuePair<VertexPositionNormalTexture[], int[]>> blockMeshes = new Dictionary<Material, KeyValuePair<VertexPositionNormalTexture[], int[]>>();
 
         private bool blockMeshesRebuildRequired;
 
@@ -294,7 +295,10 @@ namespace MelreFen.Components
             foreach (Block block in this.blockList.Where(p => p.Material == material).ToList())
                 this.RemoveBlock(block);
             if (includeBuildings)
-                this.objectList.RemoveAll(p => p is Building && ((Building)p).Material == material);
+            {
+                foreach (Building building in this.objectList.OfType<Building>().Where(p => p.Material == material).ToList())
+                    this.RemoveObject(building);
+            }
         }
 
         public string ToXmlString()
@@ -332,14 +336,14 @@ namespace MelreFen.Components
         private void RebuildBlockMeshes()
         {
             this.blockMeshesRebuildRequired = false;
-            this.blockMeshes.Clear();
+            Dictionary<Material, VertexIndex> meshes = new Dictionary<Material, VertexIndex>();
             foreach (Block block in this.blockList)
             {
                 VertexIndex mesh;
-                if (!this.blockMeshes.TryGetValue(block.Material, out mesh))
+                if (!meshes.TryGetValue(block.Material, out mesh))
                 {
                     mesh = new VertexIndex { VerticesList = new List<VertexPositionNormalTexture>(), IndicesList = new List<int>() };
-                    this.blockMeshes.Add(block.Material, mesh);
+                    meshes.Add(block.Material, mesh);
                 }
                 // Each face is given by its normal and two edges whose cross product is the normal.
                 AddFace(mesh, block, block.NeighbourFront, Vector3.Backward, Vector3.Right, Vector3.Up);
@@ -349,6 +353,7 @@ namespace MelreFen.Components
                 AddFace(mesh, block, block.NeighbourTop, Vector3.Up, Vector3.Right, Vector3.Forward);
                 AddFace(mesh, block, block.NeighbourBottom, Vector3.Down, Vector3.Right, Vector3.Backward);
             }
+            this.blockMeshes = meshes.ToDictionary(p => p.Key, p => new KeyValuePair<VertexPositionNormalTexture[], int[]>(p.Value.VerticesList.ToArray(), p.Value.IndicesList.ToArray()));
         }
 
         private static void AddFace(VertexIndex mesh, Block block, Block neighbour, Vector3 normal, Vector3 u, Vector3 v)
@@ -363,7 +368,6 @@ namespace MelreFen.Components
             mesh.VerticesList.Add(new VertexPositionNormalTexture(centre - (u - v) * 0.5f, normal, new Vector2(0, 0)));
             // Clockwise seen from outside, so counter-clockwise culling keeps the face.
             mesh.IndicesList.AddRange(new[] { first, first + 2, first + 1, first, first + 3, first + 2 });
-            mesh.NumberIndices = mesh.IndicesList.Count;
         }
 
         public void RenderObject(GraphicsDevice graphicsDevice, SpriteBatch spriteBatch, Effect textureLightingEffect, Matrix worldMatrix, Matrix viewMatrix, Matrix projectionMatrix)
@@ -373,13 +377,13 @@ namespace MelreFen.Components
                 this.grid.RenderObject(graphicsDevice, spriteBatch, textureLightingEffect, worldMatrix, viewMatrix, projectionMatrix);
 
             ShaderManager.UpdateEffectMatrices(textureLightingEffect, worldMatrix, viewMatrix, projectionMatrix);
-            foreach (KeyValuePair<Material, VertexIndex> mesh in this.blockMeshes)
+            foreach (KeyValuePair<Material, KeyValuePair<VertexPositionNormalTexture[], int[]>> mesh in this.blockMeshes)
             {
                 textureLightingEffect.Parameters["tex"].SetValue(mesh.Key.Texture);
                 foreach (EffectPass pass in textureLightingEffect.CurrentTechnique.Passes)
                 {
                     pass.Apply();
-                    graphicsDevice.DrawUserIndexedPrimitives(PrimitiveType.TriangleList, mesh.Value.VerticesList.ToArray(), 0, mesh.Value.VerticesList.Count, mesh.Value.IndicesList.ToArray(), 0, mesh.Value.NumberIndices / 3);
+                    graphicsDevice.DrawUserIndexedPrimitives(PrimitiveType.TriangleList, mesh.Value.Key, 0, mesh.Value.Key.Length, mesh.Value.Value, 0, mesh.Value.Value.Length / 3);
                 }
             }
 
