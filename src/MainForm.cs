@@ -698,12 +698,21 @@ namespace MelreFen
 
         private void synolixWebsiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://forum.spacegame.example/");
+            OpenAddress("http://forum.spacegame.example/");
         }
 
         private void synolixWikiToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://wiki.spacegame.example/");
+            OpenAddress("http://wiki.spacegame.example/");
+        }
+
+        // Mono on Unix does not start a shell handler for an address, so xdg-open is started there.
+        private void OpenAddress(string address)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", address);
+            else
+                System.Diagnostics.Process.Start(address);
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)

@@ -309,6 +309,31 @@ namespace MelreFen.Tests
             Assert.Equal("Info", title);
         }
 
+        [Fact]
+        public void ForumAndWikiHandTheirAddressToXdgOpen()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            string opened = Path.Combine(folder, "opened");
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                editor.Press("synolixWebsiteToolStripMenuItem");
+                editor.WaitFor(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 1 ? opened : null);
+                editor.Press("synolixWikiToolStripMenuItem");
+                editor.WaitFor(() => File.ReadAllLines(opened).Length == 2 ? opened : null);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Assert.Equal(new[] { "http://forum.spacegame.example/", "http://wiki.spacegame.example/" }, File.ReadAllLines(opened));
+            Assert.True(editor.OnUi(() => editor.Form.Visible));
+        }
+
         /// <summary>
         /// An editor service that picks the last entry of the drop-down it is shown.
         /// </summary>
