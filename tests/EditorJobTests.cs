@@ -315,8 +315,9 @@ namespace MelreFen.Tests
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             string opened = Path.Combine(folder, "opened");
-            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            string script = Path.Combine(folder, "xdg-open");
+            File.WriteAllText(script, "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
             try
@@ -332,6 +333,7 @@ namespace MelreFen.Tests
             }
             Assert.Equal(new[] { "http://forum.spacegame.example/", "http://wiki.spacegame.example/" }, File.ReadAllLines(opened));
             Assert.True(editor.OnUi(() => editor.Form.Visible));
+            Directory.Delete(folder, true);
         }
 
         /// <summary>
