@@ -76,12 +76,12 @@ namespace MelreFen.Components
         private void SetCollisionBox()
         {
             this.boundingBox = new BoundingBox(this.blockCoordinates + new Vector3(-0.5f, -0.5f, -0.5f), this.blockCoordinates + new Vector3(0.5f, 0.5f, 0.5f));
-            // XNA BoundingBox expects Min <= Max on every axis; these corners list Y from +0.5 to
-            // -0.5.
-            this.planeBack = new BoundingBox(this.blockCoordinates + new Vector3(-0.5f, 0.5f, -0.5f), this.blockCoordinates + new Vector3(0.5f, -0.5f, -0.5f));
-            this.planeFront = new BoundingBox(this.blockCoordinates + new Vector3(-0.5f, 0.5f, 0.5f), this.blockCoordinates + new Vector3(0.5f, -0.5f, 0.5f));
-            this.planeLeft = new BoundingBox(this.blockCoordinates + new Vector3(-0.5f, 0.5f, -0.5f), this.blockCoordinates + new Vector3(-0.5f, -0.5f, 0.5f));
-            this.planeRight = new BoundingBox(this.blockCoordinates + new Vector3(0.5f, 0.5f, -0.5f), this.blockCoordinates + new Vector3(0.5f, -0.5f, 0.5f));
+            // XNA BoundingBox expects Min <= Max on every axis, so each box starts at its lowest
+            // corner.
+            this.planeBack = new BoundingBox(this.blockCoordinates + new Vector3(-0.5f, -0.5f, -0.5f), this.blockCoordinates + new Vector3(0.5f, 0.5f, -0.5f));
+            this.planeFront = new BoundingBox(this.blockCoordinates + new Vector3(-0.5f, -0.5f, 0.5f), this.blockCoordinates + new Vector3(0.5f, 0.5f, 0.5f));
+            this.planeLeft = new BoundingBox(this.blockCoordinates + new Vector3(-0.5f, -0.5f, -0.5f), this.blockCoordinates + new Vector3(-0.5f, 0.5f, 0.5f));
+            this.planeRight = new BoundingBox(this.blockCoordinates + new Vector3(0.5f, -0.5f, -0.5f), this.blockCoordinates + new Vector3(0.5f, 0.5f, 0.5f));
             this.planeTop = new BoundingBox(this.blockCoordinates + new Vector3(-0.5f, 0.5f, -0.5f), this.blockCoordinates + new Vector3(0.5f, 0.5f, 0.5f));
             this.planeBottom = new BoundingBox(this.blockCoordinates + new Vector3(-0.5f, -0.5f, -0.5f), this.blockCoordinates + new Vector3(0.5f, -0.5f, 0.5f));
         }

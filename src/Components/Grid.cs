@@ -65,13 +65,13 @@ namespace MelreFen.Components
         {
             foreach (var pass in ShaderManager.GridEffect.CurrentTechnique.Passes)
             {
-                pass.Apply();
                 ShaderManager.GridEffect.View = viewMatrix;
                 ShaderManager.GridEffect.Projection = projectionMatrix;
                 ShaderManager.GridEffect.World = worldMatrix;
                 ShaderManager.GridEffect.LightingEnabled = false;
                 ShaderManager.GridEffect.VertexColorEnabled = true;
                 ShaderManager.GridEffect.DiffuseColor = AHUDElement.GridColor.ToVector3();
+                pass.Apply();
 
                 // Line list uses two vertices per line, so the primitive count is half the vertex
                 // count.

@@ -359,6 +359,7 @@ namespace MelreFen.Static
 					SignTextTextureDictionary.Add(signText, signTextTexture);
 				}
 			}
+			spriteBatch.Dispose();
 		}
 
 		/// <summary>

@@ -111,9 +111,9 @@ namespace Microsoft.Xna.Framework
 
         private static bool ClipAxis(float origin, float direction, float min, float max, ref float tNear, ref float tFar)
         {
-            // A ray parallel to the slab must start within it (either corner order is accepted).
+            // A ray parallel to the slab must start within it.
             if (Math.Abs(direction) < 1e-6f)
-                return origin >= Math.Min(min, max) && origin <= Math.Max(min, max);
+                return origin >= min && origin <= max;
 
             float t1 = (min - origin) / direction;
             float t2 = (max - origin) / direction;

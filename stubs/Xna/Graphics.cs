@@ -212,7 +212,7 @@ namespace Microsoft.Xna.Framework.Graphics
         }
     }
 
-    public class SpriteBatch
+    public class SpriteBatch : IDisposable
     {
         public SpriteBatch(GraphicsDevice graphicsDevice)
         {
@@ -232,6 +232,10 @@ namespace Microsoft.Xna.Framework.Graphics
         }
 
         public void End()
+        {
+        }
+
+        public void Dispose()
         {
         }
     }
