@@ -20,7 +20,7 @@ namespace MelreFen.Tests
             "<SpaceObject Width=\"41\" Height=\"41\">\n" +
             "  <Block Coordinates=\"1, 2, -3\" Material=\"4\" />\n" +
             "  <JumpPortal Level=\"2\" Coordinates=\"5, 0, 5\" Rotation=\"3\" IsEnemy=\"true\" Material=\"2\" HitPoints=\"77\"/>\n" +
-            "  <Sign Coordinates=\"-4, 0, 2\" Rotation=\"1\" SignText=\"Base\" />\n" +
+            "  <Sign Coordinates=\"-4, 0, 2\" Rotation=\"1\" SignText=\"Say &quot;hi&quot; &amp; &lt;go&gt;\" />\n" +
             "  <Sun Coordinates=\"10, 0, -10\" />\n" +
             "  <BlackHole Coordinates=\"-10, 0, 10\" />\n" +
             "  <PVEMission Coordinates=\"2, 0, 3\" MissionId=\"mission\" />\n" +
@@ -107,7 +107,7 @@ namespace MelreFen.Tests
             {
                 "blockList.Add(new Block(new Vector3(1, 2, -3), 4));",
                 "buildingList.Add(new Building(\"Jump Portal\", new Vector3(5, 0, 5), 3, true, 2, 2) { HitPoints = 77 });",
-                "itemList.Add(new Item(\"Sign\", new Vector3(-4, 0, 2), 1) { SignText = \"Base\" });",
+                "itemList.Add(new Item(\"Sign\", new Vector3(-4, 0, 2), 1) { SignText = \"Say \\\"hi\\\" & <go>\" });",
                 "SunPosition = new Vector2(10, -10);",
                 "BlackHolePosition = new Vector2(-10, 10);",
                 "PvEMissionPosition = new PVEMission(new Vector2(2, 3), \"mission\");",

@@ -276,11 +276,12 @@ namespace MelreFen.Components
         public string ToXmlString()
         {
             // Spaces are stripped from the name so it forms a single XML element name; "Space
-            // Rock" becomes "SpaceRock". The sign text is written as is, without escaping.
+            // Rock" becomes "SpaceRock". The sign text is escaped so quotes, ampersands and angle
+            // brackets stay inside its attribute.
             return
                 "<" + this.itemName.Replace(" ", string.Empty) + " Coordinates=\"" + this.Location.ToXmlString() +
                 "\" Rotation=\"" + this.itemRotation + "\"" +
-                (this.itemName == "Sign" ? " SignText=\"" + this.signText + "\"" : string.Empty) + " />";
+                (this.itemName == "Sign" ? " SignText=\"" + System.Security.SecurityElement.Escape(this.signText) + "\"" : string.Empty) + " />";
         }
 
         /// <summary>
@@ -290,9 +291,10 @@ namespace MelreFen.Components
         public string ToCSharpString()
         {
             // The exported code passes the rotation after the location, while this class's own
-            // constructor takes it before the location.
+            // constructor takes it before the location. Backslashes and quotes in the sign text
+            // are escaped to keep the C# string literal whole.
             return "itemList.Add(new Item(\"" + this.itemName + "\", new Vector3(" + this.Location.ToXmlString() + "), " + this.itemRotation + ")" +
-                (this.itemName == "Sign" ? " { SignText = \"" + this.signText + "\" }" : string.Empty) + ");";
+                (this.itemName == "Sign" ? " { SignText = \"" + this.signText.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\" }" : string.Empty) + ");";
         }
     }
 }
