@@ -108,7 +108,7 @@ namespace MelreFen
 
             Vector3 newBlockPosition = closestBlock.Location + berechneteDifferenz;
 
-            if (!EditorState.TheSpaceObject.BlockCoordinatesAreInsideMapAndFree(newBlockPosition))
+            if (EditorState.TheSpaceObject.BlockCoordinatesAreInsideMapAndFree(newBlockPosition))
             {
                 Block b = new Block(newBlockPosition, EditorState.BuildModeMaterial);
                 EditorState.TheSpaceObject.AddBlock(b);

@@ -181,7 +181,7 @@ namespace MelreFen.Tests
             Assert.Equal(new Vector2(15, 15), EditorState.MapSize);
             Assert.Equal("15 x 15", editor.OnUi(() => editor.Get<ToolStripStatusLabel>("sizeStatusLabel").Text));
             // Cell x = 7 now lies inside the map.
-            Assert.False(editor.OnUi(() => EditorState.TheSpaceObject.BlockCoordinatesAreInsideMapAndFree(new Vector3(7, 0, 0))));
+            Assert.True(editor.OnUi(() => EditorState.TheSpaceObject.BlockCoordinatesAreInsideMapAndFree(new Vector3(7, 0, 0))));
         }
 
         [Fact]

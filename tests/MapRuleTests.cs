@@ -55,21 +55,21 @@ namespace MelreFen.Tests
         {
             SpaceObject map = new SpaceObject(new Vector2(10, 9));
             // An even size reaches one cell less on the positive side: x runs from -5 to 4.
-            Assert.False(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(-5, 0, -4)));
-            Assert.False(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(4, 7, 4)));
-            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(5, 0, 0)));
-            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(0, 0, 5)));
+            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(-5, 0, -4)));
+            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(4, 7, 4)));
+            Assert.False(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(5, 0, 0)));
+            Assert.False(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(0, 0, 5)));
 
             map.AddBlock(new Block(new Vector3(1, 3, 1), DefinitionLists.MaterialList[0]));
-            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(1, 3, 1)));
+            Assert.False(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(1, 3, 1)));
 
             // A buoy's block sits one above its location, and follows it when it moves.
             map.AddObject(Dummy(BuildType.BuildableItem, "Red Buoy", new Vector3(2, 0, 2)));
-            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(2, 1, 2)));
-            Assert.False(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(2, 0, 2)));
-            map.MoveObjectBy(new Vector3(1, 0, 0));
             Assert.False(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(2, 1, 2)));
-            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(3, 1, 2)));
+            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(2, 0, 2)));
+            map.MoveObjectBy(new Vector3(1, 0, 0));
+            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(2, 1, 2)));
+            Assert.False(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(3, 1, 2)));
         }
 
         [Fact]

@@ -462,9 +462,9 @@ namespace MelreFen.Components
 		{
 			for (int i = 0; i < this.collisionBlockList.Count; i++)
 			{
-				// The placement fails as soon as any block offset returns true from this call. An
-				// empty block list always counts as valid.
-				if (EditorState.TheSpaceObject.BlockCoordinatesAreInsideMapAndFree(this.buildingLocation + this.collisionBlockList[i]))
+				// The placement fails as soon as any block lies outside the map or on a taken cell.
+				// An empty block list always counts as valid.
+				if (!EditorState.TheSpaceObject.BlockCoordinatesAreInsideMapAndFree(this.buildingLocation + this.collisionBlockList[i]))
 				{
 					return false;
 				}

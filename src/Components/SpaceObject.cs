@@ -212,9 +212,8 @@ namespace MelreFen.Components
         }
 
         /// <summary>
-        /// Returns false when the cell lies inside the map's grid and no block occupies it, neither
-        /// a placed block nor one that is part of an object; true otherwise. Callers place only on
-        /// false.
+        /// Returns true when the cell lies inside the map's grid and no block occupies it, neither
+        /// a placed block nor one that is part of an object; false otherwise.
         /// </summary>
         public bool BlockCoordinatesAreInsideMapAndFree(Vector3 location)
         {
@@ -224,10 +223,10 @@ namespace MelreFen.Components
             int maxX = 2 * halfWidth == this.mapSize.X ? halfWidth - 1 : halfWidth;
             int maxZ = 2 * halfHeight == this.mapSize.Y ? halfHeight - 1 : halfHeight;
             if (location.X < -halfWidth || location.X > maxX || location.Z < -halfHeight || location.Z > maxZ)
-                return true;
+                return false;
             if (this.blockList.Any(p => p.Location == location))
-                return true;
-            return this.objectList.Any(p => this.GetFootprint(p).Contains(location));
+                return false;
+            return !this.objectList.Any(p => this.GetFootprint(p).Contains(location));
         }
 
         private HashSet<Vector3> GetFootprint(IGameWorldObject worldObject)
