@@ -126,6 +126,26 @@ namespace MelreFen.Tests
             Assert.True(float.Parse(buoy.GetAttribute("Coordinates").Split(',')[0]) > 2);
             Assert.True(float.Parse(marker.GetAttribute("Coordinates").Split(',')[0]) < -2);
             Assert.Equal("0", marker.GetAttribute("Coordinates").Split(',')[1].Trim());
+
+            // The preview keeps the factory's quarter turn, which does not fit across the centre
+            // cell of a 3 x 3 map; the next turn fits, and a turn is checked at once.
+            editor.WithDialog<SizeDialog>("newToolStripMenuItem", p => p.Controls.OfType<NumericUpDown>().ToList().ForEach(q => q.Value = 3), DialogResult.OK);
+            editor.Select("buildingListView", "Solar Panel (Level 1)");
+            editor.Click(MouseButtons.Left, editor.Centre.X, editor.Centre.Y);
+            Assert.DoesNotContain("<SolarPanel", Xml);
+            editor.Raise(editor.View, "OnMouseClick", new MouseEventArgs(MouseButtons.Middle, 1, editor.Centre.X, editor.Centre.Y, 0));
+            editor.Click(MouseButtons.Left, editor.Centre.X, editor.Centre.Y);
+            Assert.Contains("<SolarPanel Level=\"1\" Coordinates=\"0, 0, -1\" Rotation=\"2\"", Xml);
+            // Placing lets the preview go; back on the same cell of a new map it is checked again,
+            // and so is another type chosen there.
+            editor.WithDialog<SizeDialog>("newToolStripMenuItem", p => p.Controls.OfType<NumericUpDown>().ToList().ForEach(q => q.Value = 3), DialogResult.OK);
+            editor.Raise(editor.View, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, editor.Centre.X, editor.Centre.Y, 0));
+            editor.Select("buildingListView", "Docking Bay (Level 1)");
+            editor.Click(MouseButtons.Left, editor.Centre.X, editor.Centre.Y);
+            Assert.DoesNotContain("<DockingBay", Xml);
+            editor.Select("buildingListView", "Solar Panel (Level 1)");
+            editor.Click(MouseButtons.Left, editor.Centre.X, editor.Centre.Y);
+            Assert.Contains("<SolarPanel", Xml);
         }
 
         [Fact]

@@ -71,8 +71,10 @@ namespace MelreFen.Components
 				// Kept to the four quarter turns 0 to 3, so each middle click steps round.
 				this.buildingRotation = value % 4;
 				// Block offsets depend on rotation, so the list must be rebuilt on every rotation
-				// change.
+				// change, and a shown state is checked again for the turned blocks.
 				this.RecalculateCollisionBlockList();
+				if (this.placementValid.HasValue)
+					this.placementValid = this.CheckForCollisionWithWorld();
 			}
 		}
 
@@ -350,8 +352,10 @@ namespace MelreFen.Components
 				this.buildingName = buildingIdentifier;
 			}
 			// This runs after the name and level are set, because the block list is looked up from
-			// them.
+			// them. A shown state is checked again for the new blocks.
 			this.RecalculateCollisionBlockList();
+			if (this.placementValid.HasValue)
+				this.placementValid = this.CheckForCollisionWithWorld();
 		}
 
 		public void SetInteractionWith(IGameWorldObject targetObject)
@@ -395,8 +399,8 @@ namespace MelreFen.Components
 				this.Location = new Vector3(this.Location.X, this.Location.Y + 1f, this.Location.Z);
 			}
 			// The collision check only runs when the final, adjusted location has changed since
-			// the last check.
-			if (this.previousCollisionCheckLocation != this.Location)
+			// the last check, or when no state is known, as after the dummy was detached.
+			if (this.previousCollisionCheckLocation != this.Location || !this.placementValid.HasValue)
 			{
 				this.placementValid = new bool?(this.CheckForCollisionWithWorld());
 				this.previousCollisionCheckLocation = this.Location;
