@@ -263,6 +263,19 @@ namespace MelreFen.Tests
             });
             Assert.Contains("IsEnemy=\"true\" Material=\"" + (DefinitionLists.MaterialList.Count - 1) + "\" HitPoints=\"1234\"", Xml);
 
+            // Turning in the grid turns the cells that clicks and placing meet: the storage takes
+            // x 0 to 1 and z -2 to -1, and after a half turn x -1 to 0 and z -1 to 0.
+            Func<float, float, object> hitAt = (x, z) => editor.OnUi(() => EditorState.TheSpaceObject.HitTestPrecise(new Ray(new Vector3(x, 9, z), Vector3.Down), new Point()).Value.Value);
+            Func<float, float, bool> freeAt = (x, z) => editor.OnUi(() => EditorState.TheSpaceObject.BlockCoordinatesAreInsideMapAndFree(new Vector3(x, 0, z)));
+            editor.OnUi(() => TypeDescriptor.GetProperties(building)["Rotation"].SetValue(building, 0));
+            Assert.Same(building, hitAt(1, -2));
+            Assert.False(freeAt(1, -2));
+            editor.OnUi(() => TypeDescriptor.GetProperties(building)["Rotation"].SetValue(building, 2));
+            Assert.Same(building, hitAt(-1, 0));
+            Assert.IsType<Grid>(hitAt(1, -2));
+            Assert.False(freeAt(-1, 0));
+            Assert.True(freeAt(1, -2));
+
             editor.Raise(editor.Form, "OnKeyDown", new KeyEventArgs(System.Windows.Forms.Keys.Delete));
             Assert.Null(editor.OnUi(() => grid.SelectedObject));
             Assert.DoesNotContain("Storage", Xml);

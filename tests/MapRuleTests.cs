@@ -73,6 +73,25 @@ namespace MelreFen.Tests
         }
 
         [Fact]
+        public void TurningAnItemTurnsTheCellsItTakes()
+        {
+            SpaceObject map = new SpaceObject(new Vector2(9, 9));
+            map.AddObject(Dummy(BuildType.BuildableItem, "Sign", Vector3.Zero));
+            // A sign takes x -1 to 0 and z -1 to 0; a half turn moves it to x 0 to 1 and z 0 to 1.
+            Item sign = (Item)map.HitTestPrecise(new Ray(new Vector3(0, 9, 0), Vector3.Down), new Point()).Value.Value;
+            Ray down = new Ray(new Vector3(1, 9, 1), Vector3.Down);
+            Assert.IsType<Grid>(map.HitTestPrecise(down, new Point()).Value.Value);
+            sign.Rotation = 2;
+            Assert.Same(sign, map.HitTestPrecise(down, new Point()).Value.Value);
+            Assert.False(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(1, 1, 1)));
+            Assert.True(map.BlockCoordinatesAreInsideMapAndFree(new Vector3(-1, 1, -1)));
+
+            // A level without a shape has none in any rotation.
+            Assert.Null(WorldObjectBlockManager.GetBlockListForObject("Storage", 3, 0));
+            Assert.Null(WorldObjectBlockManager.GetBlockListForObject("Storage", 3, 1));
+        }
+
+        [Fact]
         public void NeighbourLinksFollowAddingAndRemovingBlocks()
         {
             SpaceObject map = new SpaceObject(new Vector2(9, 9));

@@ -112,9 +112,9 @@ namespace MelreFen.Components
         public int Rotation
         {
             get { return buildingRotation; }
-            // Rotation is kept to the four quarter turns 0 to 3; the collision blocks are not
-            // rebuilt here, only when Location is set.
-            set { buildingRotation = (int)MathHelper.Clamp(value, 0, 3); }
+            // Rotation is kept to the four quarter turns 0 to 3; the collision blocks are rebuilt
+            // so hit testing follows the turned building.
+            set { buildingRotation = (int)MathHelper.Clamp(value, 0, 3); SetCollisionBox(); }
         }
  
         [ReadOnly(true)]

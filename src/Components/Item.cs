@@ -124,9 +124,9 @@ namespace MelreFen.Components
 
             set
             {
-                // Changing the rotation does not rebuild the block list, so hit tests keep using
-                // the blocks laid out for the earlier rotation until the location is set again.
                 this.itemRotation = value;
+                // The blocks are rebuilt so hit testing follows the turned item.
+                this.SetCollisionBox();
             }
         }
 

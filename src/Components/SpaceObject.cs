@@ -37,9 +37,10 @@ namespace MelreFen.Components
         private bool blockMeshesRebuildRequired;
 
         /// <summary>
-        /// The cells each object occupies, with the location they were worked out for.
+        /// The cells each object occupies, with the location and rotation (as W) they were worked
+        /// out for.
         /// </summary>
-        private Dictionary<IGameWorldObject, KeyValuePair<Vector3, HashSet<Vector3>>> footprints = new Dictionary<IGameWorldObject, KeyValuePair<Vector3, HashSet<Vector3>>>();
+        private Dictionary<IGameWorldObject, KeyValuePair<Vector4, HashSet<Vector3>>> footprints = new Dictionary<IGameWorldObject, KeyValuePair<Vector4, HashSet<Vector3>>>();
 
         public SpaceObject(Vector2 size)
         {
@@ -231,10 +232,13 @@ namespace MelreFen.Components
 
         private HashSet<Vector3> GetFootprint(IGameWorldObject worldObject)
         {
-            KeyValuePair<Vector3, HashSet<Vector3>> footprint;
-            if (!this.footprints.TryGetValue(worldObject, out footprint) || footprint.Key != worldObject.Location)
+            Building building = worldObject as Building;
+            Item item = worldObject as Item;
+            Vector4 placement = new Vector4(worldObject.Location, building != null ? building.Rotation : item != null ? item.Rotation : 0);
+            KeyValuePair<Vector4, HashSet<Vector3>> footprint;
+            if (!this.footprints.TryGetValue(worldObject, out footprint) || !footprint.Key.Equals(placement))
             {
-                footprint = new KeyValuePair<Vector3, HashSet<Vector3>>(worldObject.Location, new HashSet<Vector3>(GetBlockLocations(worldObject)));
+                footprint = new KeyValuePair<Vector4, HashSet<Vector3>>(placement, new HashSet<Vector3>(GetBlockLocations(worldObject)));
                 this.footprints[worldObject] = footprint;
             }
             return footprint.Value;

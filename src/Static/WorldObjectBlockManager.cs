@@ -726,9 +726,10 @@ namespace MelreFen.Static
                 List<Vector4> rotatedBlockList = new List<Vector4>();
                 // This recursive call with rotation 0 always lands in the rotation-0 branch, so it
                 // never recurses further. When that branch has no shape for the name or level it
-                // returns null, and the foreach then throws NullReferenceException. Only the
-                // rotation-0 path returns null to the caller.
+                // returns null, and so does this one.
                 List<Vector4> baseBlockList = GetBlockListForObject(buildingName, level, 0);
+                if (baseBlockList == null)
+                    return null;
 
                 // Each rotated block keeps its W value, so only the position turns. A quarter turn
                 // maps (x, y, z) to (z, y, -x). For example, (3, 0, -1) becomes (-1, 0, -3) after
