@@ -145,7 +145,7 @@ namespace MelreFen.Components
             }
             set
             {
-                // Renaming does not rebuild the block list either, so the blocks still follow the
+                // Renaming does not rebuild the block list, so the blocks still follow the
                 // previous name's layout.
                 this.itemName = value;
             }
