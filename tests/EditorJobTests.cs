@@ -133,7 +133,7 @@ namespace MelreFen.Tests
             editor.Select("buildingListView", "Solar Panel (Level 1)");
             editor.Click(MouseButtons.Left, editor.Centre.X, editor.Centre.Y);
             Assert.DoesNotContain("<SolarPanel", Xml);
-            editor.Raise(editor.View, "OnMouseClick", new MouseEventArgs(MouseButtons.Middle, 1, editor.Centre.X, editor.Centre.Y, 0));
+            editor.Click(MouseButtons.Middle, editor.Centre.X, editor.Centre.Y);
             editor.Click(MouseButtons.Left, editor.Centre.X, editor.Centre.Y);
             Assert.Contains("<SolarPanel Level=\"1\" Coordinates=\"0, 0, -1\" Rotation=\"2\"", Xml);
             // Placing lets the preview go; back on the same cell of a new map it is checked again,
