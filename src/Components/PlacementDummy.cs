@@ -131,73 +131,68 @@ namespace MelreFen.Components
 				// The model key combines name and level. For example, "Factory" at level 2 looks
 				// up "Factory (L2)".
 				ModuleModels moduleModels = ModelManager.BuildingModelList[this.buildingName + " (L" + this.buildingLevel + ")"];
-				ModelMesh modelMesh;
 				if (moduleModels.MaterialTexturedModel != null)
 				{
 					foreach (ModelMesh mesh in moduleModels.MaterialTexturedModel.Meshes)
 					{
-						modelMesh = mesh;
-						foreach (Effect ae in modelMesh.Effects)
+						foreach (Effect effect in mesh.Effects)
 						{
 							// Rotation is stored in quarter turns, so a value of 3 turns the model
 							// 270 degrees about Y before it is translated.
-							ae.Parameters["World"].SetValue(Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation));
+							effect.Parameters["World"].SetValue(Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation));
 						}
-						modelMesh.Draw();
+						mesh.Draw();
 					}
 				}
 				if (moduleModels.OwnTexturedModel != null)
 				{
-					foreach (ModelMesh mesh2 in moduleModels.OwnTexturedModel.Meshes)
+					foreach (ModelMesh mesh in moduleModels.OwnTexturedModel.Meshes)
 					{
-						modelMesh = mesh2;
-						foreach (Effect ae2 in modelMesh.Effects)
+						foreach (Effect effect in mesh.Effects)
 						{
-							ae2.Parameters["World"].SetValue(Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation));
+							effect.Parameters["World"].SetValue(Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation));
 						}
-						modelMesh.Draw();
+						mesh.Draw();
 					}
 				}
 				if (moduleModels.PlayerColoredModel != null)
 				{
-					foreach (ModelMesh mesh3 in moduleModels.PlayerColoredModel.Meshes)
+					foreach (ModelMesh mesh in moduleModels.PlayerColoredModel.Meshes)
 					{
-						modelMesh = mesh3;
-						foreach (BasicEffect item in modelMesh.Effects)
+						foreach (BasicEffect effect in mesh.Effects)
 						{
 							if (this.placementValid ?? false)
-								item.Texture = TextureManager.PlacementGreen;
+								effect.Texture = TextureManager.PlacementGreen;
 							else
-								item.Texture = TextureManager.PlacementRed;
-							item.DiffuseColor = new Vector3(1f, 1f, 1f);
-							item.TextureEnabled = true;
-							item.World = Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation);
-							item.View = viewMatrix;
-							item.Projection = projectionMatrix;
+								effect.Texture = TextureManager.PlacementRed;
+							effect.DiffuseColor = Vector3.One;
+							effect.TextureEnabled = true;
+							effect.World = Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation);
+							effect.View = viewMatrix;
+							effect.Projection = projectionMatrix;
 						}
-						modelMesh.Draw();
+						mesh.Draw();
 					}
 				}
 				// These three buildings also draw a direction arrow with the same rotation, so the
 				// user can see which way they face.
 				if (this.buildingName == "Docking Bay" || this.buildingName == "Factory" || this.buildingName == "Jump Portal")
 				{
-					foreach (ModelMesh mesh4 in ModelManager.PlacementArrow.Meshes)
+					foreach (ModelMesh mesh in ModelManager.PlacementArrow.Meshes)
 					{
-						modelMesh = mesh4;
-						foreach (BasicEffect item in modelMesh.Effects)
+						foreach (BasicEffect effect in mesh.Effects)
 						{
 							if (this.placementValid ?? false)
-								item.Texture = TextureManager.PlacementGreen;
+								effect.Texture = TextureManager.PlacementGreen;
 							else
-								item.Texture = TextureManager.PlacementRed;
-							item.DiffuseColor = new Vector3(1f, 1f, 1f);
-							item.TextureEnabled = true;
-							item.World = Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation);
-							item.View = viewMatrix;
-							item.Projection = projectionMatrix;
+								effect.Texture = TextureManager.PlacementRed;
+							effect.DiffuseColor = Vector3.One;
+							effect.TextureEnabled = true;
+							effect.World = Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation);
+							effect.View = viewMatrix;
+							effect.Projection = projectionMatrix;
 						}
-						modelMesh.Draw();
+						mesh.Draw();
 					}
 					return;
 				}
@@ -205,14 +200,13 @@ namespace MelreFen.Components
 			else if (this.buildType == BuildType.BuildableItem)
 			{
 				Model model = ModelManager.ItemModelList[this.buildingName];
-				foreach (ModelMesh mesh5 in model.Meshes)
+				foreach (ModelMesh mesh in model.Meshes)
 				{
-					ModelMesh modelMesh2 = mesh5;
-					foreach (Effect ae3 in modelMesh2.Effects)
+					foreach (Effect effect in mesh.Effects)
 					{
-						ae3.Parameters["World"].SetValue(Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation));
+						effect.Parameters["World"].SetValue(Matrix.CreateRotationY(MathHelper.ToRadians(this.buildingRotation * 90)) * Matrix.CreateTranslation(this.buildingLocation));
 					}
-					modelMesh2.Draw();
+					mesh.Draw();
 				}
 				return;
 			}
@@ -220,80 +214,69 @@ namespace MelreFen.Components
 			{
 				if (this.buildingName == "Sun" || this.buildingName == "Black Hole")
 				{
-					foreach (ModelMesh mesh6 in ModelManager.SunModel.Meshes)
+					foreach (ModelMesh mesh in ModelManager.SunModel.Meshes)
 					{
-						ModelMesh modelMesh3 = mesh6;
-						foreach (Effect ae4 in modelMesh3.Effects)
+						foreach (Effect effect in mesh.Effects)
 						{
 							// Suns and black holes are drawn without rotation.
-							ae4.Parameters["World"].SetValue(Matrix.CreateTranslation(this.buildingLocation));
+							effect.Parameters["World"].SetValue(Matrix.CreateTranslation(this.buildingLocation));
 						}
-						modelMesh3.Draw();
+						mesh.Draw();
 					}
 					return;
 				}
 				if (this.buildingName.EndsWith(" Marker"))
 				{
-					foreach (ModelMesh mesh7 in ModelManager.MissionMarker.Meshes)
+					foreach (ModelMesh mesh in ModelManager.MissionMarker.Meshes)
 					{
-						ModelMesh modelMesh4 = mesh7;
-						foreach (BasicEffect item in modelMesh4.Effects)
+						foreach (BasicEffect effect in mesh.Effects)
 						{
-							item.TextureEnabled = true;
+							effect.TextureEnabled = true;
 							// This reads .Value directly; the null check at the top of the method
 							// guarantees it has a value here.
-							item.Texture = (this.placementValid.Value ? TextureManager.PlacementGreen : TextureManager.PlacementRed);
-							item.DiffuseColor = Color.White.ToVector3();
-							item.World = Matrix.CreateTranslation(this.buildingLocation);
-							item.View = viewMatrix;
-							item.Projection = projectionMatrix;
+							effect.Texture = (this.placementValid.Value ? TextureManager.PlacementGreen : TextureManager.PlacementRed);
+							effect.DiffuseColor = Color.White.ToVector3();
+							effect.World = Matrix.CreateTranslation(this.buildingLocation);
+							effect.View = viewMatrix;
+							effect.Projection = projectionMatrix;
 						}
-						modelMesh4.Draw();
+						mesh.Draw();
 					}
 					return;
 				}
 				if (this.buildingName == "Camera Start Location")
 				{
-					using (IEnumerator<ModelMesh> enumerator8 = ModelManager.CameraMarker.Meshes.GetEnumerator())
+					foreach (ModelMesh mesh in ModelManager.CameraMarker.Meshes)
 					{
-						while (enumerator8.MoveNext())
+						foreach (BasicEffect effect in mesh.Effects)
 						{
-							ModelMesh modelMesh5 = enumerator8.Current;
-							using (IEnumerator<Effect> enumerator9 = modelMesh5.Effects.GetEnumerator())
-							{
-								while (enumerator9.MoveNext())
-								{
-									BasicEffect basicEffect = (BasicEffect)enumerator9.Current;
-									basicEffect.TextureEnabled = true;
-									basicEffect.Texture = ((this.placementValid ?? false) ? TextureManager.PlacementGreen : TextureManager.PlacementRed);
-									basicEffect.DiffuseColor = Color.White.ToVector3();
-									// The camera and spawn markers are drawn half a unit lower
-									// than the stored location.
-									basicEffect.World = Matrix.CreateTranslation(this.buildingLocation - new Vector3(0f, 0.5f, 0f));
-									basicEffect.View = viewMatrix;
-									basicEffect.Projection = projectionMatrix;
-								}
-							}
-							modelMesh5.Draw();
+							effect.TextureEnabled = true;
+							effect.Texture = ((this.placementValid ?? false) ? TextureManager.PlacementGreen : TextureManager.PlacementRed);
+							effect.DiffuseColor = Color.White.ToVector3();
+							// The camera and spawn markers are drawn half a unit lower than the
+							// stored location.
+							effect.World = Matrix.CreateTranslation(this.buildingLocation - new Vector3(0f, 0.5f, 0f));
+							effect.View = viewMatrix;
+							effect.Projection = projectionMatrix;
 						}
-						return;
+						mesh.Draw();
 					}
+					return;
 				}
 				if (this.buildingName.EndsWith("Spawn Location"))
 				{
-					foreach (ModelMesh mesh8 in ModelManager.ShipSpawnMarker.Meshes)
+					foreach (ModelMesh mesh in ModelManager.ShipSpawnMarker.Meshes)
 					{
-						ModelMesh modelMesh6 = mesh8;
-						foreach (BasicEffect item in modelMesh6.Effects)
+						foreach (BasicEffect effect in mesh.Effects)
 						{
-							item.TextureEnabled = true;
-							item.Texture = (this.placementValid.Value ? TextureManager.PlacementGreen : TextureManager.PlacementRed);
-							item.DiffuseColor = Color.White.ToVector3();
-							item.World = Matrix.CreateTranslation(this.buildingLocation - new Vector3(0f, 0.5f, 0f));
-							item.View = viewMatrix;
-							item.Projection = projectionMatrix;
+							effect.TextureEnabled = true;
+							effect.Texture = (this.placementValid.Value ? TextureManager.PlacementGreen : TextureManager.PlacementRed);
+							effect.DiffuseColor = Color.White.ToVector3();
+							effect.World = Matrix.CreateTranslation(this.buildingLocation - new Vector3(0f, 0.5f, 0f));
+							effect.View = viewMatrix;
+							effect.Projection = projectionMatrix;
 						}
-						modelMesh6.Draw();
+						mesh.Draw();
 					}
 				}
 			}
@@ -332,20 +315,20 @@ namespace MelreFen.Components
 				this.buildingName = buildingIdentifier;
 				// Single throws if no definition has this name or if two do, so identifiers must
 				// match exactly one item definition.
-				this.listIndex = DefinitionLists.BuildableItemDefinitionList.IndexOf(DefinitionLists.BuildableItemDefinitionList.Single((BuildableItemDefinition p) => p.Name == buildingIdentifier));
+				this.listIndex = DefinitionLists.BuildableItemDefinitionList.IndexOf(DefinitionLists.BuildableItemDefinitionList.Single(p => p.Name == buildingIdentifier));
 			}
 			else if (buildType == BuildType.Building)
 			{
 				// Building identifiers look like "Name (Level N)". Splitting on " (Level " gives
 				// "Name" and "N)".
-				string[] array = buildingIdentifier.Split(new string[]
+				string[] nameAndLevel = buildingIdentifier.Split(new string[]
 				{
 					" (Level "
-				}, System.StringSplitOptions.RemoveEmptyEntries);
-				this.buildingName = array[0];
+				}, StringSplitOptions.RemoveEmptyEntries);
+				this.buildingName = nameAndLevel[0];
 				// Only the first character after the split is read, so only levels 0 to 9 parse.
 				// "Factory (Level 2)" gives level 2.
-				this.Level = int.Parse(array[1][0].ToString());
+				this.Level = int.Parse(nameAndLevel[1][0].ToString());
 			}
 			else if (buildType == BuildType.Special)
 			{
@@ -382,7 +365,7 @@ namespace MelreFen.Components
 				this.Location = targetObject.Location;
 				// An existing item always makes the spot invalid. The collision check below may
 				// overwrite this once the location changes.
-				this.placementValid = new bool?(false);
+				this.placementValid = false;
 			}
 			else if (type == typeof(Sun) || type == typeof(BlackHole) || type == typeof(MissionMarker))
 			{
@@ -402,7 +385,7 @@ namespace MelreFen.Components
 			// the last check, or when no state is known, as after the dummy was detached.
 			if (this.previousCollisionCheckLocation != this.Location || !this.placementValid.HasValue)
 			{
-				this.placementValid = new bool?(this.CheckForCollisionWithWorld());
+				this.placementValid = this.CheckForCollisionWithWorld();
 				this.previousCollisionCheckLocation = this.Location;
 			}
 		}
@@ -416,48 +399,36 @@ namespace MelreFen.Components
 				{
 					// Special objects use offsets built around the origin, so they are relative to
 					// Location just like building blocks.
-					using (List<Vector3>.Enumerator enumerator = WorldObjectBlockManager.GetBlockListForSun(Vector3.Zero).GetEnumerator())
+					foreach (Vector3 blockOffset in WorldObjectBlockManager.GetBlockListForSun(Vector3.Zero))
 					{
-						while (enumerator.MoveNext())
-						{
-							Vector3 item = enumerator.Current;
-							this.collisionBlockList.Add(item);
-						}
-						return;
+						this.collisionBlockList.Add(blockOffset);
 					}
+					return;
 				}
 				// Markers and spawn locations share one block footprint.
 				if (this.buildingName.EndsWith(" Marker") || this.buildingName.EndsWith("Spawn Location"))
 				{
-					using (List<Vector3>.Enumerator enumerator = WorldObjectBlockManager.GetBlockListForMissionMarker(Vector3.Zero).GetEnumerator())
+					foreach (Vector3 blockOffset in WorldObjectBlockManager.GetBlockListForMissionMarker(Vector3.Zero))
 					{
-						while (enumerator.MoveNext())
-						{
-							Vector3 item = enumerator.Current;
-							this.collisionBlockList.Add(item);
-						}
-						return;
+						this.collisionBlockList.Add(blockOffset);
 					}
+					return;
 				}
 				if (this.buildingName == "Camera Start Location")
 				{
-					using (List<Vector3>.Enumerator enumerator = WorldObjectBlockManager.GetBlockListForCameraLocation(Vector3.Zero).GetEnumerator())
+					foreach (Vector3 blockOffset in WorldObjectBlockManager.GetBlockListForCameraLocation(Vector3.Zero))
 					{
-						while (enumerator.MoveNext())
-						{
-							Vector3 item = enumerator.Current;
-							this.collisionBlockList.Add(item);
-						}
-						return;
+						this.collisionBlockList.Add(blockOffset);
 					}
+					return;
 				}
 			}
 			else
 			{
 				// Only X, Y and Z of each entry are kept as the offset; W is dropped.
-				foreach (Vector4 current in WorldObjectBlockManager.GetBlockListForObject(this.buildingName, this.Level, this.buildingRotation))
+				foreach (Vector4 blockOffset in WorldObjectBlockManager.GetBlockListForObject(this.buildingName, this.Level, this.buildingRotation))
 				{
-					this.collisionBlockList.Add(new Vector3(current.X, current.Y, current.Z));
+					this.collisionBlockList.Add(new Vector3(blockOffset.X, blockOffset.Y, blockOffset.Z));
 				}
 			}
 		}
