@@ -17,9 +17,9 @@ namespace MelreFen.Components
 
 		private Vector3 skyBoxLocation;
 
-		private List<Skybox.DistantObject> distantObjectsList;
+		private List<DistantObject> distantObjectsList;
 
-		private List<Skybox.DistantObject> distantBackgroundsList;
+		private List<DistantObject> distantBackgroundsList;
 
 		private struct DistantObject
 		{
@@ -32,91 +32,91 @@ namespace MelreFen.Components
 			// The sky sphere is scaled to 93% of the view distance and the distant layers to 88%,
 			// so the layers sit inside the sphere and within the far clip range.
 			this.skyboxScaleMatrix = Matrix.CreateScale(CameraProcessor.ViewDistance * 0.93f);
-			Matrix matrix = Matrix.CreateScale(CameraProcessor.ViewDistance * 0.88f);
-			this.distantObjectsList = new List<Skybox.DistantObject>
+			Matrix distantScaleMatrix = Matrix.CreateScale(CameraProcessor.ViewDistance * 0.88f);
+			this.distantObjectsList = new List<DistantObject>
 			{
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Galaxy1,
-					WorldMatrix = Matrix.CreateRotationX(3f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(3f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Galaxy4,
-					WorldMatrix = Matrix.CreateRotationX(1f) * Matrix.CreateRotationY(0.6f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(1f) * Matrix.CreateRotationY(0.6f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Nebula10,
-					WorldMatrix = Matrix.CreateRotationX(-0.4f) * Matrix.CreateRotationY(1.2f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(-0.4f) * Matrix.CreateRotationY(1.2f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Nebula17,
-					WorldMatrix = Matrix.CreateRotationX(0.6f) * Matrix.CreateRotationY(1.8f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(0.6f) * Matrix.CreateRotationY(1.8f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Nebula29,
-					WorldMatrix = Matrix.CreateRotationX(-0.2f) * Matrix.CreateRotationY(2.4f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(-0.2f) * Matrix.CreateRotationY(2.4f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Galaxy2,
-					WorldMatrix = Matrix.CreateRotationX(1.4f) * Matrix.CreateRotationY(3f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(1.4f) * Matrix.CreateRotationY(3f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Galaxy3,
-					WorldMatrix = Matrix.CreateRotationX(-0.6f) * Matrix.CreateRotationY(3.6f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(-0.6f) * Matrix.CreateRotationY(3.6f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Nebula3,
-					WorldMatrix = Matrix.CreateRotationX(-2.6f) * Matrix.CreateRotationY(4.2f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(-2.6f) * Matrix.CreateRotationY(4.2f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Nebula11,
-					WorldMatrix = Matrix.CreateRotationX(0.2f) * Matrix.CreateRotationY(4.8f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(0.2f) * Matrix.CreateRotationY(4.8f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Nebula18,
-					WorldMatrix = Matrix.CreateRotationY(5.4f) * matrix
+					WorldMatrix = Matrix.CreateRotationY(5.4f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantObjects.Nebula2,
-					WorldMatrix = Matrix.CreateRotationX(-2.6f) * Matrix.CreateRotationY(6f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(-2.6f) * Matrix.CreateRotationY(6f) * distantScaleMatrix
 				}
 			};
-			this.distantBackgroundsList = new List<Skybox.DistantObject>
+			this.distantBackgroundsList = new List<DistantObject>
 			{
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantBackgrounds.Background5,
-					WorldMatrix = matrix
+					WorldMatrix = distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantBackgrounds.Background8,
-					WorldMatrix = Matrix.CreateRotationX(0.6f) * Matrix.CreateRotationY(2f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(0.6f) * Matrix.CreateRotationY(2f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantBackgrounds.Background9,
-					WorldMatrix = Matrix.CreateRotationX(-0.6f) * Matrix.CreateRotationY(4f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(-0.6f) * Matrix.CreateRotationY(4f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantBackgrounds.Background13,
-					WorldMatrix = Matrix.CreateRotationX(-1.2f) * Matrix.CreateRotationY(6f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(-1.2f) * Matrix.CreateRotationY(6f) * distantScaleMatrix
 				},
-				new Skybox.DistantObject
+				new DistantObject
 				{
 					ObjectTexture = TextureManager.DistantBackgrounds.Background12,
-					WorldMatrix = Matrix.CreateRotationX(1.2f) * matrix
+					WorldMatrix = Matrix.CreateRotationX(1.2f) * distantScaleMatrix
 				}
 			};
 		}
@@ -135,11 +135,11 @@ namespace MelreFen.Components
 
 		public void RenderObject(GraphicsDevice graphicsDevice, SpriteBatch spriteBatch, Effect textureLightingEffect, Matrix worldMatrix, Matrix viewMatrix, Matrix projectionMatrix)
 		{
-			foreach (ModelMesh current in ModelManager.SkyboxModel.Meshes)
+			foreach (ModelMesh mesh in ModelManager.SkyboxModel.Meshes)
 			{
-				foreach (BasicEffect basicEffect in current.Effects)
+				foreach (BasicEffect basicEffect in mesh.Effects)
 				{
-					basicEffect.DiffuseColor = new Vector3(1f, 1f, 1f);
+					basicEffect.DiffuseColor = Vector3.One;
 					basicEffect.TextureEnabled = true;
 					basicEffect.Texture = TextureManager.SkyboxTexture;
 					// Scaling comes before translation, so Location only moves the sphere and does
@@ -148,7 +148,7 @@ namespace MelreFen.Components
 					basicEffect.View = viewMatrix;
 					basicEffect.Projection = projectionMatrix;
 				}
-				current.Draw();
+				mesh.Draw();
 			}
 			// View, projection and view direction are set once here, and only the texture and
 			// world matrix change for each layer.
@@ -157,24 +157,22 @@ namespace MelreFen.Components
 			ShaderManager.DistantFogEffect.Parameters["Projection"].SetValue(projectionMatrix);
 			// Backgrounds are drawn before galaxies and nebulae so the smaller objects appear over
 			// them.
-			foreach (Skybox.DistantObject current2 in this.distantBackgroundsList)
+			foreach (DistantObject background in this.distantBackgroundsList)
 			{
-				Matrix value = current2.WorldMatrix * Matrix.CreateTranslation(this.skyBoxLocation);
-				ShaderManager.DistantFogEffect.Parameters["tex"].SetValue(current2.ObjectTexture);
-				ShaderManager.DistantFogEffect.Parameters["World"].SetValue(value);
-				foreach (ModelMesh current3 in ModelManager.SkyboxBackgroundModel.Meshes)
+				ShaderManager.DistantFogEffect.Parameters["tex"].SetValue(background.ObjectTexture);
+				ShaderManager.DistantFogEffect.Parameters["World"].SetValue(background.WorldMatrix * Matrix.CreateTranslation(this.skyBoxLocation));
+				foreach (ModelMesh mesh in ModelManager.SkyboxBackgroundModel.Meshes)
 				{
-					current3.Draw();
+					mesh.Draw();
 				}
 			}
-			foreach (Skybox.DistantObject current4 in this.distantObjectsList)
+			foreach (DistantObject distantObject in this.distantObjectsList)
 			{
-				Matrix value2 = current4.WorldMatrix * Matrix.CreateTranslation(this.skyBoxLocation);
-				ShaderManager.DistantFogEffect.Parameters["tex"].SetValue(current4.ObjectTexture);
-				ShaderManager.DistantFogEffect.Parameters["World"].SetValue(value2);
-				foreach (ModelMesh current5 in ModelManager.SkyboxNebulaModel.Meshes)
+				ShaderManager.DistantFogEffect.Parameters["tex"].SetValue(distantObject.ObjectTexture);
+				ShaderManager.DistantFogEffect.Parameters["World"].SetValue(distantObject.WorldMatrix * Matrix.CreateTranslation(this.skyBoxLocation));
+				foreach (ModelMesh mesh in ModelManager.SkyboxNebulaModel.Meshes)
 				{
-					current5.Draw();
+					mesh.Draw();
 				}
 			}
 		}
@@ -194,7 +192,7 @@ namespace MelreFen.Components
 		{
 			// The skybox is always reported as hit at distance 5000, regardless of the ray, so any
 			// closer object wins a hit test.
-			return new KeyValuePair<float, IGameWorldObject>?(new KeyValuePair<float, IGameWorldObject>(5000f, this));
+			return new KeyValuePair<float, IGameWorldObject>(5000f, this);
 		}
 
 		public KeyValuePair<float, IGameWorldObject>? HitTestPrecise(Ray clickRay, Point mousePosition)
