@@ -211,42 +211,41 @@ namespace MelreFen.Static
 		}
 
 		/// <summary>
-		/// Clears and refills the building list. Each entry is a name plus level, a preview picture
-		/// that may be null, and a model texture. Level 2 entries load the same model asset as
-		/// level 1, so both receive the same cached texture.
+		/// Clears and refills the building list. Each entry is a name plus level, its own texture
+		/// that may be null, and a preview icon. Level 2 entries load the same icon asset as level
+		/// 1, so both receive the same cached texture.
 		/// </summary>
 		public static void LoadBuildingTextures(ContentManager contentManager, GraphicsDevice graphicsDevice, List<BuildingDefinition> buildingDefinitionList)
 		{
 			buildingDefinitionList.Clear();
-			// Factory and Storage have no preview picture; both levels pass null.
+			// Factory and Storage have no own texture; both levels pass null.
 			buildingDefinitionList.Add(new BuildingDefinition("Factory", 1, null, contentManager.Load<Texture2D>("buildings/factory1")));
 			buildingDefinitionList.Add(new BuildingDefinition("Factory", 2, null, contentManager.Load<Texture2D>("buildings/factory1")));
-			Texture2D pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/buildings/bld_MiningTower_own", graphicsDevice, contentManager);
-			buildingDefinitionList.Add(new BuildingDefinition("Mining Tower", 1, pictureBoxContent, contentManager.Load<Texture2D>("buildings/miningtower1")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/buildings/bld_DockingBay_own", graphicsDevice, contentManager);
-			buildingDefinitionList.Add(new BuildingDefinition("Docking Bay", 1, pictureBoxContent, contentManager.Load<Texture2D>("buildings/dockingbay")));
-			// Docking Bay level 2 reuses the level 1 preview picture, as do Jump Portal and,
-			// through the shared model, most other level 2 entries.
-			buildingDefinitionList.Add(new BuildingDefinition("Docking Bay", 2, pictureBoxContent, contentManager.Load<Texture2D>("buildings/dockingbay")));
+			Texture2D ownTexture = GetTextureFromTexturePackOrDefault("textures/buildings/bld_MiningTower_own", graphicsDevice, contentManager);
+			buildingDefinitionList.Add(new BuildingDefinition("Mining Tower", 1, ownTexture, contentManager.Load<Texture2D>("buildings/miningtower1")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/buildings/bld_DockingBay_own", graphicsDevice, contentManager);
+			buildingDefinitionList.Add(new BuildingDefinition("Docking Bay", 1, ownTexture, contentManager.Load<Texture2D>("buildings/dockingbay")));
+			// Docking Bay level 2 reuses the level 1 own texture, as does Jump Portal.
+			buildingDefinitionList.Add(new BuildingDefinition("Docking Bay", 2, ownTexture, contentManager.Load<Texture2D>("buildings/dockingbay")));
 			buildingDefinitionList.Add(new BuildingDefinition("Storage", 1, null, contentManager.Load<Texture2D>("buildings/storage")));
 			buildingDefinitionList.Add(new BuildingDefinition("Storage", 2, null, contentManager.Load<Texture2D>("buildings/storage")));
-			Texture2D pictureBoxContentLvl2 = GetTextureFromTexturePackOrDefault("textures/buildings/bld_Foundry_own", graphicsDevice, contentManager);
-			// Foundry and Defense Tower are the only buildings with a separate level 2 preview
-			// picture.
-			Texture2D iconsBoxContentLvl2 = GetTextureFromTexturePackOrDefault("textures/buildings/bld_FoundryLvl2_own", graphicsDevice, contentManager);
-			buildingDefinitionList.Add(new BuildingDefinition("Foundry", 1, pictureBoxContentLvl2, contentManager.Load<Texture2D>("buildings/foundry")));
-			buildingDefinitionList.Add(new BuildingDefinition("Foundry", 2, iconsBoxContentLvl2, contentManager.Load<Texture2D>("buildings/foundry")));
-			Texture2D pictureBoxContentLvl3 = GetTextureFromTexturePackOrDefault("textures/buildings/bld_SolarPanel_own", graphicsDevice, contentManager);
-			buildingDefinitionList.Add(new BuildingDefinition("Solar Panel", 1, pictureBoxContentLvl3, contentManager.Load<Texture2D>("buildings/solarpanel")));
-			Texture2D pictureBoxContentLvl4 = GetTextureFromTexturePackOrDefault("textures/buildings/bld_JumpPortal_own", graphicsDevice, contentManager);
-			buildingDefinitionList.Add(new BuildingDefinition("Jump Portal", 1, pictureBoxContentLvl4, contentManager.Load<Texture2D>("buildings/jumpportal")));
-			buildingDefinitionList.Add(new BuildingDefinition("Jump Portal", 2, pictureBoxContentLvl4, contentManager.Load<Texture2D>("buildings/jumpportal")));
-			Texture2D pictureBoxContentLvl5 = GetTextureFromTexturePackOrDefault("textures/buildings/bld_DefenseTower_own", graphicsDevice, contentManager);
-			Texture2D iconsBoxContentLvl5 = GetTextureFromTexturePackOrDefault("textures/buildings/bld_DefenseTowerLvl2_own", graphicsDevice, contentManager);
-			buildingDefinitionList.Add(new BuildingDefinition("Defense Tower", 1, pictureBoxContentLvl5, contentManager.Load<Texture2D>("buildings/defensetower")));
-			buildingDefinitionList.Add(new BuildingDefinition("Defense Tower", 2, iconsBoxContentLvl5, contentManager.Load<Texture2D>("buildings/defensetower")));
-			Texture2D pictureBoxContentLvl6 = GetTextureFromTexturePackOrDefault("textures/buildings/bld_ResearchLab_own", graphicsDevice, contentManager);
-			buildingDefinitionList.Add(new BuildingDefinition("Research Lab", 1, pictureBoxContentLvl6, contentManager.Load<Texture2D>("buildings/researchlab")));
+			Texture2D foundryTexture = GetTextureFromTexturePackOrDefault("textures/buildings/bld_Foundry_own", graphicsDevice, contentManager);
+			// Foundry and Defense Tower are the only buildings with a separate level 2 own
+			// texture.
+			Texture2D foundryLevel2Texture = GetTextureFromTexturePackOrDefault("textures/buildings/bld_FoundryLvl2_own", graphicsDevice, contentManager);
+			buildingDefinitionList.Add(new BuildingDefinition("Foundry", 1, foundryTexture, contentManager.Load<Texture2D>("buildings/foundry")));
+			buildingDefinitionList.Add(new BuildingDefinition("Foundry", 2, foundryLevel2Texture, contentManager.Load<Texture2D>("buildings/foundry")));
+			Texture2D solarPanelTexture = GetTextureFromTexturePackOrDefault("textures/buildings/bld_SolarPanel_own", graphicsDevice, contentManager);
+			buildingDefinitionList.Add(new BuildingDefinition("Solar Panel", 1, solarPanelTexture, contentManager.Load<Texture2D>("buildings/solarpanel")));
+			Texture2D jumpPortalTexture = GetTextureFromTexturePackOrDefault("textures/buildings/bld_JumpPortal_own", graphicsDevice, contentManager);
+			buildingDefinitionList.Add(new BuildingDefinition("Jump Portal", 1, jumpPortalTexture, contentManager.Load<Texture2D>("buildings/jumpportal")));
+			buildingDefinitionList.Add(new BuildingDefinition("Jump Portal", 2, jumpPortalTexture, contentManager.Load<Texture2D>("buildings/jumpportal")));
+			Texture2D defenseTowerTexture = GetTextureFromTexturePackOrDefault("textures/buildings/bld_DefenseTower_own", graphicsDevice, contentManager);
+			Texture2D defenseTowerLevel2Texture = GetTextureFromTexturePackOrDefault("textures/buildings/bld_DefenseTowerLvl2_own", graphicsDevice, contentManager);
+			buildingDefinitionList.Add(new BuildingDefinition("Defense Tower", 1, defenseTowerTexture, contentManager.Load<Texture2D>("buildings/defensetower")));
+			buildingDefinitionList.Add(new BuildingDefinition("Defense Tower", 2, defenseTowerLevel2Texture, contentManager.Load<Texture2D>("buildings/defensetower")));
+			Texture2D researchLabTexture = GetTextureFromTexturePackOrDefault("textures/buildings/bld_ResearchLab_own", graphicsDevice, contentManager);
+			buildingDefinitionList.Add(new BuildingDefinition("Research Lab", 1, researchLabTexture, contentManager.Load<Texture2D>("buildings/researchlab")));
 		}
 
 		/// <summary>
@@ -255,34 +254,34 @@ namespace MelreFen.Static
 		/// </summary>
 		public static void LoadItemTextures(ContentManager contentManager, GraphicsDevice graphicsDevice, List<BuildableItemDefinition> buildableItemDefinitionList)
 		{
-			Texture2D pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/mdl_buoy_red", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Red Buoy", pictureBoxContent, contentManager.Load<Texture2D>("items/buoy_red")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/mdl_buoy_green", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Green Buoy", pictureBoxContent, contentManager.Load<Texture2D>("items/buoy_green")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/mdl_buoy_white", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("White Buoy", pictureBoxContent, contentManager.Load<Texture2D>("items/buoy_white")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/mdl_sign", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Sign", pictureBoxContent, contentManager.Load<Texture2D>("items/sign")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/mdl_powerblock", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Powerblock", pictureBoxContent, contentManager.Load<Texture2D>("items/powerblock")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/mdl_fence", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Fence", pictureBoxContent, contentManager.Load<Texture2D>("items/fence")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/mdl_antenna", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Antenna", pictureBoxContent, contentManager.Load<Texture2D>("items/antenna")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/mdl_cables", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Cables", pictureBoxContent, contentManager.Load<Texture2D>("items/cables")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/res_bluecrystal", graphicsDevice, contentManager);
-			// All four crystal fields share the "items/crystalfield" model and differ only in
-			// their preview picture.
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Blue Crystalfield", pictureBoxContent, contentManager.Load<Texture2D>("items/crystalfield")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/res_greencrystal", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Green Crystalfield", pictureBoxContent, contentManager.Load<Texture2D>("items/crystalfield")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/res_orangecrystal", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Orange Crystalfield", pictureBoxContent, contentManager.Load<Texture2D>("items/crystalfield")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/res_violetcrystal", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Violet Crystalfield", pictureBoxContent, contentManager.Load<Texture2D>("items/crystalfield")));
-			pictureBoxContent = GetTextureFromTexturePackOrDefault("textures/items/mdl_pipe_straight", graphicsDevice, contentManager);
-			buildableItemDefinitionList.Add(new BuildableItemDefinition("Pipe Straight", pictureBoxContent, contentManager.Load<Texture2D>("items/pipe_straight")));
+			Texture2D ownTexture = GetTextureFromTexturePackOrDefault("textures/items/mdl_buoy_red", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Red Buoy", ownTexture, contentManager.Load<Texture2D>("items/buoy_red")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/mdl_buoy_green", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Green Buoy", ownTexture, contentManager.Load<Texture2D>("items/buoy_green")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/mdl_buoy_white", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("White Buoy", ownTexture, contentManager.Load<Texture2D>("items/buoy_white")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/mdl_sign", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Sign", ownTexture, contentManager.Load<Texture2D>("items/sign")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/mdl_powerblock", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Powerblock", ownTexture, contentManager.Load<Texture2D>("items/powerblock")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/mdl_fence", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Fence", ownTexture, contentManager.Load<Texture2D>("items/fence")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/mdl_antenna", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Antenna", ownTexture, contentManager.Load<Texture2D>("items/antenna")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/mdl_cables", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Cables", ownTexture, contentManager.Load<Texture2D>("items/cables")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/res_bluecrystal", graphicsDevice, contentManager);
+			// All four crystal fields share the "items/crystalfield" icon and differ only in
+			// their own texture.
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Blue Crystalfield", ownTexture, contentManager.Load<Texture2D>("items/crystalfield")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/res_greencrystal", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Green Crystalfield", ownTexture, contentManager.Load<Texture2D>("items/crystalfield")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/res_orangecrystal", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Orange Crystalfield", ownTexture, contentManager.Load<Texture2D>("items/crystalfield")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/res_violetcrystal", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Violet Crystalfield", ownTexture, contentManager.Load<Texture2D>("items/crystalfield")));
+			ownTexture = GetTextureFromTexturePackOrDefault("textures/items/mdl_pipe_straight", graphicsDevice, contentManager);
+			buildableItemDefinitionList.Add(new BuildableItemDefinition("Pipe Straight", ownTexture, contentManager.Load<Texture2D>("items/pipe_straight")));
 
 			// The mission and arena markers are loaded here rather than with the HUD icons, so
 			// they are set only after LoadItemTextures.
@@ -348,7 +347,7 @@ namespace MelreFen.Static
 					// ran: Red Buoy 0, Green Buoy 1, White Buoy 2, Sign 3. LoadItemTextures
 					// appends without clearing, so a second call or earlier entries shift this
 					// index.
-					spriteBatch.Draw(DefinitionLists.BuildableItemDefinitionList[3].OwnTexture, new Rectangle(0,0,128,128), new Color(255,255,255));
+					spriteBatch.Draw(DefinitionLists.BuildableItemDefinitionList[3].OwnTexture, new Rectangle(0,0,128,128), Color.White);
 					// LoadHUDTextures must have run first so fontHUDCaption is set.
 					// SpriteFont.DrawString throws for characters the font does not contain, so
 					// sign texts are limited to the font's character set.
@@ -369,9 +368,7 @@ namespace MelreFen.Static
 		/// </summary>
 		private static Texture2D GetTextureFromTexturePackOrDefault(string textureFileName, GraphicsDevice graphicsDevice, ContentManager contentManager)
 		{
-			Texture2D result;
-			result = contentManager.Load<Texture2D>(textureFileName);
-			return result;
+			return contentManager.Load<Texture2D>(textureFileName);
 		}
 	}
 }
