@@ -378,8 +378,6 @@ namespace MelreFen
                 IGameWorldObject worldObject = GetClosestObjectHitByRay(mouseRay, mousePosition, true);
                 if (worldObject == null) return;
 
-                Block closestBlock = (Block)worldObject.HitTestPrecise(mouseRay, mousePosition).Value.Value;
-
                 placementDummy.SetInteractionWith(worldObject);
             }
         }
@@ -485,7 +483,7 @@ namespace MelreFen
                 EditorState.BuildModeIdentifier = blocksListView.SelectedItems[0].Text;
                 // Single throws if no material, or more than one, has the selected name. The list
                 // item text is the material name, as set when the list was filled.
-                EditorState.BuildModeMaterial = (Material)DefinitionLists.MaterialList.Single(p => p.Name == EditorState.BuildModeIdentifier);
+                EditorState.BuildModeMaterial = DefinitionLists.MaterialList.Single(p => p.Name == EditorState.BuildModeIdentifier);
                 materialStatusLabel.Text = EditorState.BuildModeMaterial.ToString();
                 placementDummy.SetInteractionWith(null);
             }
@@ -646,8 +644,8 @@ namespace MelreFen
         private void GenerateGUID(object sender, EventArgs e)
         {
             Guid newGuid = Guid.NewGuid();
-            GuidGeneratorDialog guiDialog = new GuidGeneratorDialog(newGuid.ToString());
-            guiDialog.ShowDialog();
+            GuidGeneratorDialog guidDialog = new GuidGeneratorDialog(newGuid.ToString());
+            guidDialog.ShowDialog();
         }
 
         private void ReplaceMaterial(object sender, EventArgs e)

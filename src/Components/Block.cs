@@ -224,7 +224,7 @@ namespace MelreFen.Components
         /// Returns the face nearest along the ray, or None when no face is hit. When two faces tie,
         /// the one tested first keeps the result, because the compare is strict.
         /// </summary>
-        public Block.HitDirection GetHitDirection(Ray clickRay)
+        public HitDirection GetHitDirection(Ray clickRay)
         {
             float shortestDistance = Single.PositiveInfinity;
             HitDirection dir = HitDirection.None;
